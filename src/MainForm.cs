@@ -134,6 +134,23 @@ namespace Cutter_Control_XDATA
 
 			//	Save the time that we started plotting data.
 			startTime = System.DateTime.UtcNow;
+
+			//	Mono never raises DataReceived, so there the port is polled from a background
+			//	thread instead, once the form's handle exists for ProcessPacket to post to.
+			if (Type.GetType("Mono.Runtime") != null)
+			{
+				new Thread(delegate()
+				{
+					while (!IsDisposed)
+					{
+						if (IsHandleCreated && serialPort1.IsOpen)
+						{
+							serialPort1_DataReceived(serialPort1, null);
+						}
+						Thread.Sleep(50);
+					}
+				}) { IsBackground = true }.Start();
+			}
 		}
 
 		/// <summary>
