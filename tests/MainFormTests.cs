@@ -46,9 +46,8 @@ namespace Tests
                 Cutter_Control_XDATA.Properties.Settings.Default.port = "COM1";
                 rig.Answer = rig.Port;
                 rig.Click("customToolStripMenuItem_Click");
-                Rig.Until(() => rig.Windows.Contains("Custom COM Port: Port Name:"));
+                Rig.Until(() => Cutter_Control_XDATA.Properties.Settings.Default.port == rig.Port);
                 Assert.Equal("Connected to " + rig.Port, rig.Text("toolStripStatusLabel1"));
-                Assert.Equal(rig.Port, Cutter_Control_XDATA.Properties.Settings.Default.port);
                 Assert.True(rig.Get<SerialPort>("serialPort1").IsOpen);
             }
         }

@@ -64,25 +64,31 @@ namespace Tests
         [Fact]
         public void J12_SinglePlotSwitchesViewsReducesAndClears()
         {
-            SinglePlot plot = new SinglePlot("Pressure", "Pressure [mb]", Color.Blue, Color.Purple, 10, 1100);
-            for (int i = 0; i < 10; i++)
+            using (Rig rig = new Rig(device: false))
             {
-                plot.AddPoint(TimeSpan.FromMinutes(i), 1000 - i, i, true);
+                SinglePlot plot = rig.Get<SinglePlot>("pressurePlot");
+                Assert.True(rig.OnUI(() =>
+                {
+                    for (int i = 0; i < 10; i++)
+                    {
+                        plot.AddPoint(TimeSpan.FromMinutes(i), 1000 - i, i, true);
+                    }
+                    plot.AddPoint(TimeSpan.FromMinutes(10), 990, 10, false);
+
+                    plot.ReducePlotPoints();
+                    Assert.Equal(6, plot.NumPlotPoints());
+                    IPointList ascent = Curves(plot)[1].Points;
+                    Assert.Equal(new[] { 1.0, 3, 5, 7, 9 }, Enumerable.Range(0, ascent.Count).Select(i => ascent[i].X));
+
+                    plot.SetPlotType(SinglePlot.PlotType.PRESSURE_PLOT);
+                    Assert.Equal("3 997", XY(Curves(plot)[1].Points[1]));
+                    Assert.Equal("10 990", XY(Curves(plot)[0].Points[0]));
+
+                    plot.ClearPlot();
+                    Assert.Equal(0, plot.NumPlotPoints());
+                    return Curves(plot)[1].Points.Count == 0;
+                }));
             }
-            plot.AddPoint(TimeSpan.FromMinutes(10), 990, 10, false);
-
-            plot.ReducePlotPoints();
-            Assert.Equal(6, plot.NumPlotPoints());
-            IPointList ascent = Curves(plot)[1].Points;
-            Assert.Equal(new[] { 1.0, 3, 5, 7, 9 }, Enumerable.Range(0, ascent.Count).Select(i => ascent[i].X));
-
-            plot.SetPlotType(SinglePlot.PlotType.PRESSURE_PLOT);
-            Assert.Equal("3 997", XY(Curves(plot)[1].Points[1]));
-            Assert.Equal("10 990", XY(Curves(plot)[0].Points[0]));
-
-            plot.ClearPlot();
-            Assert.Equal(0, plot.NumPlotPoints());
-            Assert.Equal(0, Curves(plot)[1].Points.Count);
         }
     }
 }

@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Runs a MainForm on its own UI thread, as the program does, started on Port. With a device,
+    /// Runs a MainForm on the UI thread that all tests share, started on Port. With a device,
     /// Port is one end of a socat pseudo-terminal pair and Device, the test's, is the other.
     /// Modal windows are answered: Answer is typed into the text box of the program's own dialogs,
     /// OK or Save is pressed, and each window is kept in Windows as "caption: text".
@@ -24,14 +24,38 @@ namespace Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
+        static Control host;
+        static Rig current;
+
         public readonly string Dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         public readonly string Port;
         public readonly SerialPort Device;
         public readonly List<string> Windows = new List<string>();
         public string Answer;
         public MainForm Form;
+        readonly HashSet<Form> answered = new HashSet<Form>();
         readonly Process socat;
-        readonly Thread ui;
+
+        /// <summary>
+        /// One UI thread serves every test: Mono's Windows Forms does not survive several.
+        /// </summary>
+        static void StartUI()
+        {
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread ui = new Thread(() =>
+            {
+                host = new Control();
+                host.CreateControl();
+                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+                closer.Tick += delegate { current.AnswerWindows(); };
+                closer.Start();
+                ready.Set();
+                Application.Run();
+            });
+            ui.IsBackground = true;
+            ui.Start();
+            ready.WaitOne();
+        }
 
         public Rig(bool device = true)
         {
@@ -45,34 +69,28 @@ namespace Tests
                 Device.Open();
             }
             Cutter_Control_XDATA.Properties.Settings.Default.port = Port;
-
-            ManualResetEvent shown = new ManualResetEvent(false);
-            ui = new Thread(() =>
+            if (host == null)
             {
-                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
-                closer.Tick += delegate { AnswerWindows(); };
-                closer.Start();
-                Form = new MainForm();
-                Form.Load += delegate { shown.Set(); };
-                Application.Run(Form);
-                closer.Dispose();
+                StartUI();
+            }
+            current = this;
+            Form = OnUI(() =>
+            {
+                MainForm form = new MainForm();
+                form.Show();
+                return form;
             });
-            ui.IsBackground = true;
-            ui.Start();
-            shown.WaitOne();
         }
 
         void AnswerWindows()
         {
-            foreach (Form window in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+            foreach (Form window in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && answered.Add(f)).ToList())
             {
+                window.VisibleChanged += delegate { answered.Remove(window); };
                 List<Control> controls = All(window).ToList();
                 FieldInfo message = window.GetType().GetField("msgbox_text", Any);
-                lock (Windows)
-                {
-                    Windows.Add(window.Text + ": " + (message != null ? message.GetValue(window) :
-                        string.Join(" ", controls.OfType<Label>().Select(l => l.Text))));
-                }
+                Windows.Add(window.Text + ": " + (message != null ? message.GetValue(window) :
+                    string.Join(" ", controls.OfType<Label>().Select(l => l.Text))));
                 if (window.GetType().Assembly == typeof(MainForm).Assembly && Answer != null)
                 {
                     controls.OfType<TextBox>().First().Text = Answer;
@@ -90,15 +108,19 @@ namespace Tests
         /// <summary>Posts a handler of the form (or of target) to the UI thread, as a click does.</summary>
         public void Click(string handler, object target = null)
         {
+            host.BeginInvoke((Action)(() => Call(handler, target)));
+        }
+
+        void Call(string handler, object target = null)
+        {
             target = target ?? Form;
-            MethodInfo method = target.GetType().GetMethod(handler, Any);
-            Form.BeginInvoke((Action)(() => method.Invoke(target, new object[] { null, EventArgs.Empty })));
+            target.GetType().GetMethod(handler, Any).Invoke(target, new object[] { null, EventArgs.Empty });
         }
 
         /// <summary>Runs on the UI thread once it has handled what was posted before.</summary>
         public T OnUI<T>(Func<T> func)
         {
-            return ui.IsAlive ? (T)Form.Invoke(func) : func();
+            return (T)host.Invoke(func);
         }
 
         /// <summary>A private field of the form, or of target.</summary>
@@ -154,19 +176,38 @@ namespace Tests
             }
         }
 
-        /// <summary>Closes the form as File > Quit does and waits for the program to end.</summary>
+        /// <summary>
+        /// Once no window is left open, as a person would, closes the form as File > Quit does and
+        /// waits until it is gone.
+        /// </summary>
         public void Quit()
         {
-            if (ui.IsAlive)
+            Until(() => OnUI(() =>
             {
-                Click("quitToolStripMenuItem_Click");
-                ui.Join(10000);
-            }
+                if (Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible))
+                {
+                    return false;
+                }
+                Call("quitToolStripMenuItem_Click");
+                return true;
+            }));
+            Until(() => OnUI(() => Form.IsDisposed));
         }
 
         public void Dispose()
         {
-            Quit();
+            if (!OnUI(() => Form.IsDisposed))
+            {
+                Quit();
+            }
+            OnUI(() =>
+            {
+                foreach (Form plot in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    plot.Dispose();
+                }
+                return 0;
+            });
             if (Device != null)
             {
                 Device.Close();
