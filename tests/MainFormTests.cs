@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.IO.Ports;
-using System.Reflection;
 using System.Windows.Forms;
 using Cutter_Control_XDATA;
 using Xunit;
