@@ -486,7 +486,7 @@ namespace Cutter_Control_XDATA
 					double.Parse(cutPWMTextBox.Text);
 				ushort cutPWM =
 					(ushort)(percentDutyCycle / 100.0 * 65535);
-				if (cutPWM < 0 || cutPWM > 62259)
+				if (percentDutyCycle < 0 || percentDutyCycle / 100.0 * 65535 > 62259)
 				{
 					throw new Exception("Cut PWM out of range");
 				}

@@ -67,7 +67,7 @@ namespace Tests
                 rig.Send("getcut=000006407332");
                 Assert.Equal("Successfully set cut press./pwm", rig.Text("toolStripStatusLabel1"));
 
-                foreach (string[] bad in new[] { new[] { "", "45" }, new[] { "2000.01", "45" }, new[] { "16", "96" } })
+                foreach (string[] bad in new[] { new[] { "", "45" }, new[] { "2000.01", "45" }, new[] { "16", "96" }, new[] { "16", "150" } })
                 {
                     rig.SetText("cutPressureTextBox", bad[0]);
                     rig.SetText("cutPWMTextBox", bad[1]);
@@ -75,7 +75,7 @@ namespace Tests
                     Rig.Until(() => rig.Text("toolStripStatusLabel1") == "Failed to set cut pressure / pwm");
                     rig.SetText("toolStripStatusLabel1", "");
                 }
-                Assert.Equal(3, rig.Windows.FindAll(w => w.StartsWith("Set Cut Pressure / PWM Error")).Count);
+                Assert.Equal(4, rig.Windows.FindAll(w => w.StartsWith("Set Cut Pressure / PWM Error")).Count);
                 Assert.Equal(0, rig.Device.BytesToRead);
             }
         }
