@@ -117,14 +117,17 @@ namespace Cutter_Control_XDATA
         }
 
         /// <summary>
-        /// Cancelling the close keeps the form and its points alive, so the window can be shown
-        /// again with its data.
+        /// Cancelling a close by the user keeps the form and its points alive, so the window can be
+        /// shown again with its data. Any other close, such as shutdown or application exit, goes on.
         /// </summary>
         private void MultiPlot_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Hide();
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                this.Hide();
 
-            e.Cancel = true;
+                e.Cancel = true;
+            }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Cutter_Control_XDATA;
 using Xunit;
@@ -57,6 +58,13 @@ namespace Tests
                 Assert.False(rig.OnUI(() => temperature.Visible));
                 rig.Click("temperatureToolStripMenuItem_Click");
                 Assert.True(rig.OnUI(() => temperature.Visible && Curves(temperature)[3].Points.Count == 1));
+
+                foreach (Form plot in new Form[] { temperature, rig.Get<Form>("pressurePlot") })
+                {
+                    FormClosingEventArgs exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                    rig.OnUI(() => typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plot, new object[] { exit }));
+                    Assert.False(exit.Cancel);
+                }
             }
         }
 
