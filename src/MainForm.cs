@@ -186,9 +186,9 @@ namespace Cutter_Control_XDATA
 			{
 				// Layout after the 6-character "xdata=" header, as big-endian hex: chars 10-17
 				// pressure, 18-21 sensor temp, 22-25 board thermistor ADC, 26-29 heater PWM, 30-31
-				// battery. At least 32 characters are required so every Substring below stays in
-				// range. Shorter or other lines are ignored.
-				if (packet.StartsWith("xdata=") && packet.Length >= 32)
+				// battery. At least 32 characters, hex from char 10 on, are required so every
+				// Substring and parse below succeeds. Shorter, noisy or other lines are ignored.
+				if (packet.StartsWith("xdata=") && packet.Length >= 32 && packet.Substring(10, 22).All(Uri.IsHexDigit))
 				{
 					int rawPressure = IntFromMSBHexString(packet.Substring(10, 8));
 					// The cast to short makes this field signed. For example, "FF38" = 65336
