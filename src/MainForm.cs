@@ -299,6 +299,13 @@ namespace Cutter_Control_XDATA
 		/// </summary>
 		private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
 		{
+			// The port opens in the constructor, before the window and its plots exist. Until then
+			// the data waits in the buffer, as ProcessPacket could not post to the UI thread.
+			if (!IsHandleCreated)
+			{
+				return;
+			}
+
 			// Shares this lock with the command handlers, so live packets are not consumed while a
 			// command waits for its reply.
 			lock (serialPort1)
