@@ -840,6 +840,7 @@ namespace Cutter_Control_XDATA
 
 			graphics.DrawEllipse(outlinePen,
 				new Rectangle(0, 0, packetStatusIndicatorPanel.Width - 1, packetStatusIndicatorPanel.Height - 1));
+			outlinePen.Dispose();
 		}
 
 		/// <summary>
